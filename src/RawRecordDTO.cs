@@ -60,10 +60,9 @@ namespace DTO
                 /// </summary>
                 public void GetData(string raw)
                 {
-                    string [] data = new string [15];
                     // Split keeps empty fields, so ",," still counts as a field and then fails
                     // conversion with FormatException instead of shifting later columns.
-                    data = raw.Split(',');
+                    string[] data = raw.Split(',');
 
                     // Field 0 is skipped, and fields 1 to 6 must hold date, open, high, low, close
                     // and volume. A line with fewer than seven comma-separated fields throws
