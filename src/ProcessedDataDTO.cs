@@ -20,7 +20,7 @@ namespace DTO
         
         #endregion
 
-        #region Null setters
+        #region constructors
 
         /// <summary>
         /// Initializes a new instance of DTO ProcessedData with 
